@@ -26,7 +26,8 @@ public class iTween {
 		public string kind;
 		public Hashtable args;
 		public Vector3 from, to;
-		public Vector3[] path;
+		/// <summary>Where a path tween starts, then the path's nodes; null for other tweens.</summary>
+		public List<Vector3> nodes;
 		public float duration, elapsed;
 		public bool paused;
 	}
@@ -71,15 +72,18 @@ public class iTween {
 
 	static void Launch (GameObject target, string kind, Hashtable args) {
 		tweens.RemoveAll (tween => tween.target == target && tween.kind == kind);
-		Tween added = new Tween { target = target, kind = kind, args = args, path = args ["path"] as Vector3[] };
+		Tween added = new Tween { target = target, kind = kind, args = args };
 		added.from = Get (added);
 		added.to = new Vector3 (Number (args, "x", added.from.x), Number (args, "y", added.from.y), Number (args, "z", added.from.z));
+		if (args ["path"] is Vector3[] path) {
+			added.nodes = new List<Vector3> { added.from };
+			added.nodes.AddRange (path);
+		}
+		List<Vector3> legs = added.nodes ?? new List<Vector3> { added.from, added.to };
 		float distance = 0;
-		Vector3 last = added.from;
-		foreach (Vector3 node in added.path ?? new[] { added.to }) {
-			Vector3 step = node - last;
+		for (int leg = 1; leg < legs.Count; leg++) {
+			Vector3 step = legs [leg] - legs [leg - 1];
 			distance += (float) Math.Sqrt (step.x * step.x + step.y * step.y + step.z * step.z);
-			last = node;
 		}
 		added.duration = args.ContainsKey ("speed") ? distance / Number (args, "speed", 1) : Number (args, "time", 1);
 		tweens.Add (added);
@@ -146,9 +150,8 @@ public class iTween {
 	/// <summary>Where the tween stands at an eased progress: along the path's nodes, or with only its
 	/// named axes moved.</summary>
 	static Vector3 At (Tween tween, float eased) {
-		if (tween.path != null) {
-			List<Vector3> nodes = new List<Vector3> { tween.from };
-			nodes.AddRange (tween.path);
+		List<Vector3> nodes = tween.nodes;
+		if (nodes != null) {
 			float along = eased * (nodes.Count - 1);
 			int leg = Math.Max (0, Math.Min ((int) along, nodes.Count - 2));
 			return leg + 1 < nodes.Count ? Lerp (nodes [leg], nodes [leg + 1], along - leg) : tween.from;
