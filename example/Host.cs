@@ -33,6 +33,7 @@ public class Host {
 		if (script == typeof (PaintBucket)) {
 			Tag ("button", "btnOrange", "btnPurple", "btnRed", "btnPink", "btnYellow", "btnGreen", "btnSky", "btnBlue", "btnBlack");
 			Tag ("bucketsmall", "bucketSmall1", "bucketSmall2", "bucketSmall3");
+			GameObject.Find ("pipe").GetComponent<tk2dButton> ().enabled = false;
 		}
 		if (script == typeof (MakingBoard)) {
 			Tag ("chipsgreen", "chipGreen1", "chipGreen2", "chipGreen3", "chipGreen4");

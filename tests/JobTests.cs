@@ -15,7 +15,7 @@ public class JobTests {
 	static readonly string[] buckets = new[] { "wait 6", "drag plasticMaterial 5 5", "drag plasticMaterial 0 0", "wait 1", "tap btnWheel", "wait 9", "tap btnMachine", "wait 11" }
 		.Concat (Play.Repeat (3, "tap btnLifter", "wait 11")).Concat (new[] { "tap nextButton" }).ToArray ();
 	static readonly string[] paint = {
-		"wait 6", "drag bucketSmall1 0 0", "wait 3", "tap btnRed", "tap btnBlue", "tap pipe", "wait 7",
+		"wait 6", "drag bucketSmall1 0 0", "wait 3", "tap pipe", "tap btnRed", "tap btnBlue", "tap pipe", "wait 7",
 		"drag bucketSmall2 0 0", "wait 3", "tap btnYellow", "tap pipe", "wait 7",
 		"drag bucketSmall3 0 0", "wait 3", "tap btnGreen", "tap pipe", "wait 9", "tap nextButton" };
 	static readonly string[] placed = {
@@ -31,7 +31,7 @@ public class JobTests {
 		.Concat (new[] { "wait 2", "tap nextButton" }).ToArray ();
 	static readonly string[] print = { "wait 5", "tap btnGreen", "tap btnRed", "wait 4", "tap btnGreen", "wait 4", "tap btnBlue", "wait 4", "tap btnYellow", "wait 9", "tap nextButton" };
 	static readonly string[] end = { "tap homeButton", "wait 12", "tap reloadButton", "tap homeButton" };
-	const string store = "open https://play.google.com/store/apps/details?id=com.example.ludo.factory";
+	const string store = "open https://play.google.com/store/apps/details?id=";
 
 	static string[] Shows (string sprite, params string[] names) {
 		return names.Select (name => name + " shows " + sprite).ToArray ();
@@ -83,7 +83,7 @@ public class JobTests {
 	[Fact]
 	public void PaintBucketPaintsEachLargeBucketTheColourPickedForIt () {
 		string output = Play.Scene (9, paint);
-		Play.InOrder (output, "ad: Unity ad asked for", "bucketSmall1 placed", "btnBlue can't be tapped now", "bucketLarge1 shows redlarge",
+		Play.InOrder (output, "ad: Unity ad asked for", "bucketSmall1 placed", "pipe can't be tapped now", "btnBlue can't be tapped now", "bucketLarge1 shows redlarge",
 			"bucketLarge2 shows yellowlarge", "bucketLarge3 shows greenlarge", "level 10 MakingBoard");
 		Assert.DoesNotContain ("bucketLarge2 shows redlarge", output);
 		Assert.DoesNotContain ("bucketLarge3 shows yellowlarge", output);
