@@ -528,21 +528,25 @@ if(Application.loadedLevel == 9){
 		if (transform.name == "greenSheet") {
 				iTween.Resume(gameObject);
 				gameObject.transform.localScale = new Vector2 (1f, 1f);
+            gameObject.GetComponent<Renderer> ().sortingOrder = 32;
 			GameObject.Find ("ind8").GetComponent<tk2dSprite> ().color = new Color (1f,1f,1f, 0f);
 		}
 		if (transform.name == "redSheet") {
 				iTween.Resume(gameObject);
 				gameObject.transform.localScale = new Vector2 (1f, 1f);
+            gameObject.GetComponent<Renderer> ().sortingOrder = 32;
 			GameObject.Find ("ind9").GetComponent<tk2dSprite> ().color = new Color (1f,1f,1f, 0f);
 		}
 		if (transform.name == "yellowSheet") {
 				iTween.Resume(gameObject);
 				gameObject.transform.localScale = new Vector2 (1f, 1f);
+            gameObject.GetComponent<Renderer> ().sortingOrder = 32;
 			GameObject.Find ("ind10").GetComponent<tk2dSprite> ().color = new Color (1f,1f,1f, 0f);
 		}
 		if (transform.name == "blueSheet") {
 				iTween.Resume(gameObject);
 				gameObject.transform.localScale = new Vector2 (1f, 1f);
+            gameObject.GetComponent<Renderer> ().sortingOrder = 32;
 			GameObject.Find ("ind11").GetComponent<tk2dSprite> ().color = new Color (1f,1f,1f, 0f);
 		}
 		if (transform.name == "blueArrow") {
