@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 
-#pragma warning disable 219
-
 /// <summary>
 /// Drives the stamping scene: the Dice row moves along in steps, and at each stop the machine
 /// stamps dots onto the next of four dice.
@@ -183,7 +181,7 @@ public class DiceDots : MonoBehaviour {
 	}
 
 	void next(){
-		// Build index 6 must be the end scene in the build settings.
+		// Build index 6 must be the colour scene in the build settings.
 		Application.LoadLevel (6);
 	}
 
