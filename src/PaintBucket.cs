@@ -24,8 +24,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("nextButton").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		orange=purple=red=pink=yellow=green=sky=blue=black=false;
 		buttons = GameObject.FindGameObjectsWithTag("button");
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
@@ -80,8 +80,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		// Colour buttons are enabled only after the 1 second slide, so they cannot be tapped
 		// mid-move.
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = true;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = true;
 		}
 	}
 
@@ -99,8 +99,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("bucketLarge2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("bucketLarge2").GetComponent<tk2dSprite>().GetSpriteIdByName("simplelarge"));
 		GameObject.Find("magicAnimation").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = true;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = true;
 		}
 	}
 
@@ -118,8 +118,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("bucketLarge3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("bucketLarge3").GetComponent<tk2dSprite>().GetSpriteIdByName("simplelarge"));
 		GameObject.Find("magicAnimation").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = true;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = true;
 		}
 	}
 
@@ -132,8 +132,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -142,8 +142,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -152,8 +152,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -162,8 +162,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -172,8 +172,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -182,8 +182,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -192,8 +192,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -202,8 +202,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
@@ -212,8 +212,8 @@ public class PaintBucket : MonoBehaviour {
 		GameObject.Find("indButtons").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 		GameObject.Find("indPipe").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = true;
-		foreach (GameObject objects in buttons) {
-			objects.GetComponent<tk2dButton>().enabled = false;
+		foreach (GameObject button in buttons) {
+			button.GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 
