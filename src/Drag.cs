@@ -409,8 +409,8 @@ if(Application.loadedLevel == 9){
 							GameObject.Find ("ind8").GetComponent<tk2dSprite> ().color = new Color (1f,1f,1f, 0f);
 							GameObject.Find ("MakingBoard").GetComponent<MakingBoard> ().greenSheet ();		
 						}
-						// Chips keep the sorting order of 100 set in OnMouseDown, because nothing
-						// lowers it after a successful drop.
+						// A dropped chip gets its layer (33 to 36) from MakingBoard's chip handler,
+						// not here.
 						if (transform.tag == "chipsgreen") {
 							Destroy (gameObject.GetComponent<Drag> ());
 							GameObject.Find ("ind8").GetComponent<tk2dSprite> ().color = new Color (1f,1f,1f, 0f);

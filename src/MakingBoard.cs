@@ -107,7 +107,7 @@ public class MakingBoard : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opening sequence, about 7 s in total: the board slides in, the cut message drops, its sound
+	/// Opening sequence, about 5.5 s in total: the board slides in, the cut message drops, its sound
 	/// plays and it rises again, then scaleLeft slides in. Each wait matches the tween time before
 	/// it, so every move finishes before the next one starts.
 	/// </summary>
